@@ -19,17 +19,17 @@ namespace FreeHandSQL
                 // cached value is reused for the rest of the run.
                 if (m_base == null)
                 {
-                    string tmpppath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                    tmpppath += "/.freehandsql";
+                    string basePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                    basePath += "/.freehandsql";
 
-                    if (!Directory.Exists(tmpppath))
+                    if (!Directory.Exists(basePath))
                     {
                         // Failures here are not caught and will end the program, as the class
                         // comment intends.
-                        Directory.CreateDirectory(tmpppath);
+                        Directory.CreateDirectory(basePath);
                     }
 
-                    m_base = tmpppath;
+                    m_base = basePath;
                 }
 
                 return m_base;
